@@ -1,0 +1,18 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Graphics;
+
+namespace GameEngine.Graphics.Light
+{
+    /// <summary>
+    /// Each value is the power of two of the size, so 8 gives 2^8 = 512.
+    /// </summary>
+    enum ShadowmapSize
+    {
+        Size128 = 6,
+        Size256 = 7,
+        Size512 = 8,
+        Size1024 = 9,
+        Size2048 = 10
+    }
+}
