@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 namespace GameEngine.Graphics.Light
 {
     /// <summary>
-    /// Each value is the power of two of the size, so 8 gives 2^8 = 512.
+    /// The size is 2 shifted left by the value, so 8 gives 2 &lt;&lt; 8 = 512.
     /// </summary>
     enum ShadowmapSize
     {
