@@ -25,6 +25,8 @@ namespace GameEngine.Graphics.Light
 
         private static Color[] Colors;
 
+        private static BlendState bs;
+
         public static QuadRenderComponent QRC
         {
             get { return Render; }
@@ -87,6 +89,11 @@ namespace GameEngine.Graphics.Light
             // shows.
             scrennShadows = new RenderTarget2D(GraphicsDevice, GraphicsDevice.Viewport.Width, GraphicsDevice.Viewport.Height*2);
             Render.LoadContent();
+            // Made once here, not every frame. Result is the source color times the destination
+            // color, doubled: white light brightens the ground, black shadow darkens it fully.
+            bs = new BlendState();
+            bs.ColorSourceBlend = Blend.DestinationColor;
+            bs.ColorDestinationBlend = Blend.SourceColor;
             TEST = Content.Load<Texture2D>("TileMap\\TextureMap\\EasyWall");
             // Both names refer to the same array, so moving LightPosition in Draw also changes
             // LightPositionOriginal.
@@ -131,12 +138,6 @@ namespace GameEngine.Graphics.Light
             GraphicsDevice.Clear(Color.Black);
 
             DrawGround(Map);
-
-            // Result is the source color times the destination color, doubled: white light
-            // brightens the ground, black shadow darkens it fully.
-            BlendState bs = new BlendState();
-            bs.ColorSourceBlend = Blend.DestinationColor;
-            bs.ColorDestinationBlend = Blend.SourceColor;
 
             Camera.SpriteBatch.Begin(SpriteSortMode.Immediate, bs);
             Camera.TryDraw(scrennShadows, new Vector2(0, 0), Color.White);
