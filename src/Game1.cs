@@ -30,7 +30,7 @@ namespace GameEngine
             // Camera and the screens share one batch: LadeScreenBeginn begins one and draws
             // through both.
             spriteBatch = new SpriteBatch(GraphicsDevice);
-            Graphics.Camera.Init(spriteBatch, new Vector2(1024, 768));
+            Graphics.Camera.Init(spriteBatch, new Vector2(graphics.PreferredBackBufferWidth, graphics.PreferredBackBufferHeight));
             GameStateManagment.GameStateManagment.Init(spriteBatch);
             LightManager.Init(GraphicsDevice, this);
             LightManager.LoadContent(Content);
