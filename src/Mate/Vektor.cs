@@ -21,7 +21,7 @@ namespace GameEngine.Mate
             // acos of -dy over the distance lies between 0 and pi, and dividing by 2 pi gives 0 to
             // 0.5. Straight up gives 0 and straight down gives 0.5. Left and right mirror to the
             // same value, and the mouse exactly at 512,362 gives NaN.
-            return (float)(Math.Acos(-10 * dy / ( 10 * Math.Sqrt(dx * dx + dy *dy)))) / ((float)Math.PI * 2);
+            return (float)(Math.Acos(-dy / Math.Sqrt(dx * dx + dy *dy))) / ((float)Math.PI * 2);
             
         }
 
@@ -34,8 +34,7 @@ namespace GameEngine.Mate
 
             // X goes first into Atan2, so the result in radians is 0 straight down and pi/2 to the
             // right, within -pi to pi.
-            float erg = (float)Math.Atan2((v1 - v2).X, (v1 - v2).Y);
-            return erg;
+            return (float)Math.Atan2((v1 - v2).X, (v1 - v2).Y);
         }
     }
 }
